@@ -94,7 +94,7 @@ namespace CalvaDex
         public void Initialize()
         {
             // The result is not used later in this method.
-            string serverID = (myHost.ServerID().Replace("\0", ""));
+            string serverID = myHost.ServerID().Replace("\0", "");
             
             // The form is built only here, so Module_Face returns null until Initialize has run.
             myStrInterface = new ProgramTrading();
